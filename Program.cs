@@ -1,6 +1,6 @@
-// The engine's part: builds the scene, then runs a frame a line.
+// The engine's part: builds the scene, runs a frame a line.
 using System;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -35,4 +35,4 @@ for (string line; (line = Console.ReadLine()) != null;)
 	Console.WriteLine($"{(levelNum.activeSelf ? text.text : "-")} {player.transform.position} {finish.transform.position} {(compass.transform.localRotation.eulerAngles.y % 360 + 360) % 360} {GameObject.scene.Count}");
 }
 
-void Serialize(string field, object value) => typeof(GameManager).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(game, value);
+void Serialize(string field, object value) => typeof(GameManager).GetField(field, Instance | NonPublic).SetValue(game, value);

@@ -21,9 +21,5 @@ public class Maze : MonoBehaviour
 			}
 	}
 
-	public void ShowAllRooms()
-	{
-		foreach (var room in rooms)
-			room.SetActive(true);
-	}
+	public void ShowAllRooms() => rooms.ForEach(room => room.SetActive(true));
 }

@@ -49,14 +49,16 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time) => invokes.Add((methodName, Time.time + time));
 		void Call(string methodName) => GetType().GetMethod(methodName, Instance | NonPublic)?.Invoke(this, null);
 
-		// The player loop; a frame lasts a second.
 		public static void Frame()
 		{
-			foreach (var behaviour in GameObject.scene.SelectMany(o => o.components).ToList())
+			var behaviours = GameObject.scene.SelectMany(o => o.components).ToList();
+			foreach (var behaviour in behaviours.Where(b => !b.started))
 			{
-				if (!behaviour.started)
-					behaviour.Call("Start");
 				behaviour.started = true;
+				behaviour.Call("Start");
+			}
+			foreach (var behaviour in behaviours)
+			{
 				behaviour.Call("Update");
 				foreach (var invoke in behaviour.invokes.Where(i => i.time <= Time.time).ToList())
 				{
