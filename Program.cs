@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 var player = new GameObject("Player");
+player.transform.position = new(0, 1, 0);
 player.AddComponent<Camera>();
 player.AddComponent<playerController>();
 var mouse = player.AddComponent<mouseLook>();

@@ -12,20 +12,12 @@ namespace UnityEngine
 		public Transform transform = new();
 		public bool activeSelf = true;
 		public List<MonoBehaviour> components = new();
-		public GameObject(string name)
-		{
-			this.name = name;
-			scene.Add(this);
-		}
+		public GameObject(string name) { this.name = name; scene.Add(this); }
 		public void SetActive(bool value) => activeSelf = value;
-		public T AddComponent<T>() where T : MonoBehaviour, new()
-		{
-			components.Add(new T { gameObject = this });
-			return (T)components[^1];
-		}
+		public T AddComponent<T>() where T : MonoBehaviour, new() { components.Add(new T { gameObject = this }); return (T)components[^1]; }
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public T GetComponentInChildren<T>() => scene.Where(o => o.transform.IsChildOf(transform)).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
-		public static GameObject Find(string name) => scene.Find(o => o.activeSelf && o.name == name);
+		public static GameObject Find(string name) => scene.Find(o => o.name == name);
 	}
 
 	public class Transform
