@@ -32,7 +32,7 @@ public class GameManager : MonoBehaviour
 
     private void BeginGame()
     {
-        mazeInstance = Instantiate(mazePrefab) as Maze;
+        mazeInstance = Instantiate(mazePrefab);
         mazeInstance.Generate(x, z);
         MovePlayerToStart();
 
