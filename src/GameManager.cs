@@ -76,8 +76,8 @@ public class GameManager : MonoBehaviour
     private void MovePlayerToStart()
     {
         // x/2 is already integer division, so x = 9 puts the player at (-4, y, -4).
-        int xMoveFactor = (int)Mathf.Floor(x / 2);
-        int zMoveFactor = (int)Mathf.Floor(z / 2);
+        int xMoveFactor = x / 2;
+        int zMoveFactor = z / 2;
         player.transform.position = new Vector3(-xMoveFactor, player.transform.position.y, -zMoveFactor);
         player.transform.rotation = Quaternion.identity;
         player.GetComponentInChildren<Camera>().transform.localRotation = Quaternion.identity;

@@ -74,7 +74,6 @@ namespace UnityEngine
 	public class SerializeField : System.Attribute { }
 	public enum KeyCode { Space }
 	public static class Time { public static float time, deltaTime = 1; }
-	public static class Mathf { public static float Floor(float f) => System.MathF.Floor(f); }
 	public record struct Vector3(float x, float y, float z) { public override string ToString() => $"({x}, {y}, {z})"; }
 	public record struct Quaternion(Vector3 eulerAngles) { public static Quaternion identity; public static Quaternion Euler(float x, float y, float z) => new(new(x, y, z)); }
 }
